@@ -32,8 +32,7 @@ namespace WCFCorencyWebApplication.Models
             {
                 // A copy is returned so callers can enumerate while other threads add; the Curency
                 // objects themselves are shared.
-                List<Curency> list = curencyList.ToList();
-                return list;
+                return curencyList.ToList();
             }
         }
 
